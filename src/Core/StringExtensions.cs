@@ -1,0 +1,10 @@
+namespace Think.Amazon.SellingPartner.Core
+{
+    public static class StringExtensions
+    {
+        public static string EnsureTrailingSlash(this string value)
+        {
+            return value.EndsWith("/") ? value : value + "/";
+        }
+    }
+}
