@@ -2,6 +2,7 @@ using System;
 using System.Net;
 using System.Net.Http;
 using System.Text.Json;
+using System.Threading.Tasks;
 using Amazon;
 using Stubs;
 using Think.Amazon.SellingPartner.Core;
@@ -40,21 +41,20 @@ namespace Think.Amazon.SellingPartner.Tests
         }
 
         [Fact]
-        public void GetSendsATokenAndASignatureTheServerAccepts()
+        public async Task GetSendsATokenAndASignatureTheServerAccepts()
         {
-            HttpResponseMessage response = Connect("Atzr|refresh").Client.GetAsync("orders/v0/orders?MarketplaceIds=ATVPDKIKX0DER").Result;
+            HttpResponseMessage response = await Connect("Atzr|refresh").Client.GetAsync("orders/v0/orders?MarketplaceIds=ATVPDKIKX0DER");
             Assert.Equal(HttpStatusCode.OK, response.StatusCode);
-            JsonElement payload = JsonDocument.Parse(response.Content.ReadAsStringAsync().Result).RootElement.GetProperty("payload");
+            JsonElement payload = JsonDocument.Parse(await response.Content.ReadAsStringAsync()).RootElement.GetProperty("payload");
             Assert.Equal("/orders/v0/orders?MarketplaceIds=ATVPDKIKX0DER", payload.GetProperty("path").GetString());
             Assert.Equal("amzn1.application-oa2-client.test", payload.GetProperty("clientId").GetString());
             Assert.Equal("arn:aws:iam::123456789012:role/SellingPartner", payload.GetProperty("roleArn").GetString());
         }
 
         [Fact]
-        public void AnEmptyRefreshTokenIsRefused()
+        public async Task AnEmptyRefreshTokenIsRefused()
         {
-            AggregateException error = Assert.Throws<AggregateException>(() => Connect("").Client.GetAsync("sellers/v1/marketplaceParticipations").Result);
-            Assert.IsType<HttpRequestException>(error.InnerException);
+            await Assert.ThrowsAsync<HttpRequestException>(() => Connect("").Client.GetAsync("sellers/v1/marketplaceParticipations"));
         }
     }
 }
