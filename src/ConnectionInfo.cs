@@ -136,11 +136,10 @@ namespace Think.Amazon.SellingPartner
         {
             var securityTokenResolver = GetAmazonSecurityTokenCredentialResolver();
             var lwaClient = CreateLwaClient();
-            HttpClient httpClient = new HttpClient(CreateAmazonSpAccessTokenHandler(securityTokenResolver, lwaClient))
+            return new HttpClient(CreateAmazonSpAccessTokenHandler(securityTokenResolver, lwaClient))
             {
                 BaseAddress = new Uri(EndPoint.Endpoint.EnsureTrailingSlash())
             };
-            return httpClient;
         }
 
 
